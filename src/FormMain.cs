@@ -98,7 +98,6 @@ namespace LocaltionMaker
             // "DevExpress.Utils.Localization.v12.1.dll"; a blank box yields names with an empty or
             // partial version and the compile fails.
             string strDLLName = string.Format("DevExpress.Utils.Localization.{0}.dll",tBoxVersion.Text);
-            System.CodeDom.CodeNamespace namespaceDevExpressUtilsLocalization = new System.CodeDom.CodeNamespace("DevExpress.Utils.Localization");
             Dictionary<string, string> providerOptions = new Dictionary<string, string>();
             CSharpCodeProvider pro = new CSharpCodeProvider(providerOptions);
              
