@@ -31,7 +31,7 @@ namespace LocaltionMaker
                 foreach (DirectoryInfo NextFolder in theFolder.GetDirectories())
                 {
                     if (NextFolder.Name.StartsWith("DevExpress.Xtra") || NextFolder.Name.StartsWith("DevExpress.PivotGrid") || NextFolder.Name.StartsWith("DevExpress.RichEdit"))
-                        GetFileInfo(filePath + "\\" + NextFolder.Name.ToString());
+                        GetFileInfo(filePath + "\\" + NextFolder.Name);
                     else
                     {
                         // Any subfolder whose name lacks one of the three prefixes is deleted
